@@ -33,6 +33,7 @@ namespace MPic
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.tsmenuBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.tsMenuHistory = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsMenuRewardBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.tsMenuAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.panelMain = new System.Windows.Forms.Panel();
             this.lblTipInfo = new System.Windows.Forms.Label();
@@ -166,6 +167,7 @@ namespace MPic
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmenuBtn,
             this.tsMenuHistory,
+            this.tsMenuRewardBtn,
             this.tsMenuAbout});
             this.menuStrip.Location = new System.Drawing.Point(8, 39);
             this.menuStrip.Name = "menuStrip";
@@ -188,6 +190,14 @@ namespace MPic
             this.tsMenuHistory.Size = new System.Drawing.Size(68, 21);
             this.tsMenuHistory.Text = "我的上传";
             this.tsMenuHistory.Click += new System.EventHandler(this.tsMenuHistory_Click);
+            // 
+            // tsMenuRewardBtn
+            // 
+            this.tsMenuRewardBtn.ForeColor = System.Drawing.Color.Gainsboro;
+            this.tsMenuRewardBtn.Name = "tsMenuRewardBtn";
+            this.tsMenuRewardBtn.Size = new System.Drawing.Size(44, 21);
+            this.tsMenuRewardBtn.Text = "打赏";
+            this.tsMenuRewardBtn.Click += new System.EventHandler(this.tsMenuRewardBtn_Click);
             // 
             // tsMenuAbout
             // 
@@ -281,6 +291,7 @@ namespace MPic
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem tsmenuBtn;
         private System.Windows.Forms.ToolStripMenuItem tsMenuHistory;
+        private System.Windows.Forms.ToolStripMenuItem tsMenuRewardBtn;
         private System.Windows.Forms.NotifyIcon notifyIcon;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem tsMenubtnExit;

@@ -144,6 +144,13 @@ namespace MPic
            tools.TaskCallBack += Accomplish;
            tools.TaskException += TaskException;
            Thread t = new Thread(tools.UploadImageNew);
+           if (INIConfigHelper.UploadWay == (int)UploadWay.AliYun)
+           {
+               AliyunOssUploadHelper aliyun = new AliyunOssUploadHelper();
+               aliyun.TaskCallBack += Accomplish;
+               aliyun.TaskException += TaskException;
+               t = new Thread(aliyun.UploadImage);
+           }
            t.IsBackground = true;
            t.Start(filePath);
         }
