@@ -1,11 +1,16 @@
 /* Stand-in for Windows' user32 clipboard listener (AddClipboardFormatListener,
  * RemoveClipboardFormatListener), built as libuser32.so beside MPic.exe so that Mono's DllImport
  * of "user32.dll" finds it. A thread watches the X clipboard's owner through XFixes and posts
- * WM_CLIPBOARDUPDATE to each listening window through Mono's _SWF_PostMessageAtom route. */
+ * WM_CLIPBOARDUPDATE to each listening window through Mono's _SWF_PostMessageAtom route. Mono
+ * sets the owner once for each format it stores, so a burst of changes posts one message, as
+ * Windows posts one for each change of the clipboard's content. A window that no longer exists
+ * stops listening, as on Windows; the X error that tells of it is kept from Mono's handler, which
+ * would otherwise take this thread for one of its own and wait for it at exit. */
 #include <X11/Xlib.h>
 #include <X11/extensions/Xfixes.h>
 #include <pthread.h>
 #include <stdint.h>
+#include <unistd.h>
 
 #define WM_CLIPBOARDUPDATE 0x031D
 #define MAX_LISTENERS 16
@@ -14,6 +19,18 @@ static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static Window listeners[MAX_LISTENERS];
 static int count;
 static Display *display;
+static XErrorHandler mono_handler;
+
+static int on_error(Display *d, XErrorEvent *error)
+{
+    int i;
+    if (d != display)
+        return mono_handler ? mono_handler(d, error) : 0;
+    for (i = 0; i < count; i++)
+        if (listeners[i] == error->resourceid)
+            listeners[i--] = listeners[--count];
+    return 0;
+}
 
 static void *watch(void *unused)
 {
@@ -28,6 +45,9 @@ static void *watch(void *unused)
         XNextEvent(display, &event);
         if (event.type != event_base + XFixesSelectionNotify)
             continue;
+        usleep(100000);
+        while (XPending(display))
+            XNextEvent(display, &event);
         pthread_mutex_lock(&lock);
         for (int i = 0; i < count; i++) {
             XEvent message = {0};
@@ -39,8 +59,8 @@ static void *watch(void *unused)
             message.xclient.data.l[1] = WM_CLIPBOARDUPDATE;
             XSendEvent(display, listeners[i], False, NoEventMask, &message);
         }
+        XSync(display, False);
         pthread_mutex_unlock(&lock);
-        XFlush(display);
     }
     return unused;
 }
@@ -51,8 +71,10 @@ int AddClipboardFormatListener(void *hwnd)
     int i, added = 0;
     pthread_t watcher;
     pthread_mutex_lock(&lock);
-    if (!display && (display = XOpenDisplay(NULL)) != NULL)
+    if (!display && (display = XOpenDisplay(NULL)) != NULL) {
+        mono_handler = XSetErrorHandler(on_error);
         pthread_create(&watcher, NULL, watch, NULL);
+    }
     if (display) {
         for (i = 0; i < count && listeners[i] != window; i++)
             ;
