@@ -30,7 +30,7 @@ namespace MPic.Helper
                     foreach (DirectoryInfo dir in fileInfo.GetDirectories())
                         if (!dir.ToString().Contains("$") && !dir.ToString().Contains("Boot"))//当前文件夹中含有二级文件子文件夹时递归
                         {
-                            DeleteFiles(fileInfo + "\\" + dir);
+                            DeleteFiles(dir.FullName);
                         }
                 Directory.Delete(path);//删除文件夹
                 return true;
