@@ -20,6 +20,7 @@ namespace MPic
             // 
             // qiNiuForm
             // 
+            this.qiNiuForm.Dock = System.Windows.Forms.DockStyle.Fill;
             this.qiNiuForm.Location = new System.Drawing.Point(0, 0);
             this.qiNiuForm.Name = "qiNiuForm";
             this.qiNiuForm.Size = new System.Drawing.Size(440, 200);
