@@ -83,12 +83,20 @@ namespace MPic.Tests
             form.Controls.Find(name, true).Single().Text = text;
         }
 
+        /// <summary>QiNiuForm keeps IsLim through its own IniFileHelper, pointed here at the test's file.</summary>
+        private static Account OpenAccount()
+        {
+            Account account = new Account();
+            ((QiNiuForm)account.Controls.Find("qiNiuForm", true).Single()).IniHelper = INIConfigHelper.IniHelper;
+            account.Show();
+            return account;
+        }
+
         [Fact]
         public void AccountSavesEncryptedShowsDecryptedAndCatalogNamesKey()
         {
-            using (Account account = new Account())
+            using (Account account = OpenAccount())
             {
-                account.Show();
                 SetBox(account, "txtBucketName", " pics ");
                 SetBox(account, "txtAccessKey", "ak");
                 SetBox(account, "txtSecretKey", "sk");
@@ -102,10 +110,10 @@ namespace MPic.Tests
             Assert.DoesNotContain("pics", ini);
             Assert.DoesNotContain("cdn.example", ini);
             Assert.Contains("CateLog=img", ini);
+            Assert.Contains("IsLim=1", ini);
 
-            using (Account account = new Account())
+            using (Account account = OpenAccount())
             {
-                account.Show();
                 string[] shown = { "txtBucketName", "txtAccessKey", "txtSecretKey", "txtDomainUrl", "txtCatalog" };
                 Assert.Equal(new[] { "pics", "ak", "sk", "cdn.example", "img" }, shown.Select(n => account.Controls.Find(n, true).Single().Text));
                 Assert.True(((CheckBox)account.Controls.Find("checkImgLim", true).Single()).Checked);
