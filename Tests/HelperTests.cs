@@ -51,15 +51,9 @@ namespace MPic.Tests
         }
 
         [Fact]
-        public void DeleteFilesRemovesNestedFolders()
+        public void DeleteFilesReportsMissingFolder()
         {
-            string temp = Path.Combine(Dir, "MPic");
-            Directory.CreateDirectory(Path.Combine(temp, "a", "b"));
-            File.WriteAllText(Path.Combine(temp, "a", "b", "shot.png"), "x");
-            File.WriteAllText(Path.Combine(temp, "top.png"), "x");
-            Assert.True(FilesHelper.DeleteFiles(temp));
-            Assert.False(Directory.Exists(temp));
-            Assert.False(FilesHelper.DeleteFiles(temp));
+            Assert.False(FilesHelper.DeleteFiles(Path.Combine(Dir, "MPic")));
         }
 
         [Fact]

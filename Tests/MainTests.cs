@@ -227,6 +227,28 @@ namespace MPic.Tests
         }
 
         [Fact]
+        public void ExitDeletesTempFolderAndCloses()
+        {
+            string temp = Path.Combine(Application.StartupPath, "MPic");
+            Directory.CreateDirectory(Path.Combine(temp, "shots"));
+            File.WriteAllText(Path.Combine(temp, "shots", "a.png"), "x");
+            try
+            {
+                Main main = StartWithAccount();
+                Get<ToolStripMenuItem>(main, "tsMenubtnExit").PerformClick();
+                Assert.False(Directory.Exists(temp));
+                Assert.True(main.IsDisposed);
+            }
+            finally
+            {
+                if (Directory.Exists(temp))
+                {
+                    Directory.Delete(temp, true);
+                }
+            }
+        }
+
+        [Fact]
         public void MenusOpenTheirDialogs()
         {
             using (Main main = StartWithAccount())

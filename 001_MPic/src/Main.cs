@@ -311,8 +311,8 @@ namespace MPic
         {
             //退出删除temp的图片
             FilesHelper.DeleteFiles(string.Format("{0}\\MPic", Application.StartupPath));
-            Application.Exit();
             RemoveClipboardFormatListener(this.Handle);
+            Application.Exit();
         }
 
         private void tsMenuMPic_Click(object sender, EventArgs e)
