@@ -38,6 +38,7 @@ namespace MPic.Tests
             Assert.Equal(md5("sa1b2d"), SignEncryptHelper.SignWopRequest(one, "s"));
             Assert.Equal(SignEncryptHelper.SignWopRequest(one, "s"), SignEncryptHelper.SignWopRequest(two, "s"));
             Assert.Equal(md5("sa1b2ds"), SignEncryptHelper.SignWopRequest(two, "s", true));
+            Assert.Equal(md5("sB3a1"), SignEncryptHelper.SignWopRequest(new Dictionary<string, string> { { "a", "1" }, { "B", "3" } }, "s"));
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -32,7 +33,7 @@ namespace MPic.Common.Helper
             // Sorting by key with ordinal comparison makes the signature independent of the
             // caller's insertion order; a duplicate key cannot occur because the source is already
             // a dictionary.
-            IDictionary<string, string> sortedParams = new SortedDictionary<string, string>(parameters);
+            IDictionary<string, string> sortedParams = new SortedDictionary<string, string>(parameters, StringComparer.Ordinal);
             IEnumerator<KeyValuePair<string, string>> iepara = sortedParams.GetEnumerator();
             // The secret is always prepended; with qhs it is also appended, giving
             // secret+pairs+secret.
