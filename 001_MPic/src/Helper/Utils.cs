@@ -37,8 +37,10 @@ namespace MPic.Helper
         private static int GetRandomSeed()
         {
             byte[] bytes = new byte[4];
-            RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider();
-            rng.GetBytes(bytes);
+            using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
+            {
+                rng.GetBytes(bytes);
+            }
             return BitConverter.ToInt32(bytes, 0);
         }
     }
