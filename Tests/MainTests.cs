@@ -141,10 +141,9 @@ namespace MPic.Tests
             string png = MakeImage("shown.png");
             using (Main main = StartWithAccount())
             {
-                SetStatic("_localImageUrl", png);
                 Func<string, string> address = key =>
                 {
-                    System.Threading.Tasks.Task done = System.Threading.Tasks.Task.Run(() => Call(main, "Accomplish", key));
+                    System.Threading.Tasks.Task done = System.Threading.Tasks.Task.Run(() => Call(main, "Accomplish", key, png, UploadType.Click));
                     Assert.True(Pump(() => done.IsCompleted));
                     done.Wait();
                     return Get<Label>(main, "lblUrl").Text;

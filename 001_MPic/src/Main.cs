@@ -141,13 +141,13 @@ namespace MPic
             _localImageUrl = filePath;
            _uploadType = uploadType;
            QiNiuUploadFileHelper tools = new QiNiuUploadFileHelper();
-           tools.TaskCallBack += Accomplish;
+           tools.TaskCallBack += key => Accomplish(key, filePath, uploadType);
            tools.TaskException += TaskException;
            Thread t = new Thread(tools.UploadImageNew);
            if (INIConfigHelper.UploadWay == (int)UploadWay.AliYun)
            {
                AliyunOssUploadHelper aliyun = new AliyunOssUploadHelper();
-               aliyun.TaskCallBack += Accomplish;
+               aliyun.TaskCallBack += key => Accomplish(key, filePath, uploadType);
                aliyun.TaskException += TaskException;
                t = new Thread(aliyun.UploadImage);
            }
@@ -155,7 +155,7 @@ namespace MPic
            t.Start(filePath);
         }
 
-        private void Accomplish(string key)
+        private void Accomplish(string key, string localImageUrl, UploadType uploadType)
         {
             Task task= null;
             bool isMarkDown = INIConfigHelper.IsMarkDownUrl == 1;
@@ -173,7 +173,7 @@ namespace MPic
                             imageKey = string.Format("{0}?imageslim", imageKey);
                         }
                     }
-                    picBox.LoadAsync(_localImageUrl);
+                    picBox.LoadAsync(localImageUrl);
                     lblUrl.Text = imageKey;
                     _imageUrl = imageKey;
                     _mdImageUrl = isMarkDown ? string.Format("![mark]({0})", _imageUrl) : _imageUrl;
@@ -188,7 +188,7 @@ namespace MPic
             }
             task = new Task(() =>
             {
-                InsertUploadRecord(_localImageUrl,_uploadType,key);
+                InsertUploadRecord(localImageUrl,uploadType,key);
             });
             task.Start();
         }
