@@ -1,12 +1,14 @@
 #!/usr/bin/env python3
 """Stand-in for the MPic web service: the upload-record API and the version file.
 
-Usage: python3 stubs/mpic_server.py PORT VERSION RECORD_FILE
+Usage: python3 stubs/mpic_server.py PORT VERSION RECORD_FILE [CERT_FILE]
   GET  /MPicVersion.json  answers {"mpicversion": VERSION}
   POST /api/record        appends the JSON body as one line to RECORD_FILE and answers 200
-Listens on 127.0.0.1:PORT.
+Listens on 127.0.0.1:PORT; with CERT_FILE (a PEM file holding key and certificate) it speaks
+HTTPS.
 """
 import json
+import ssl
 import sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
@@ -41,4 +43,9 @@ class Handler(BaseHTTPRequestHandler):
         self.answer(200, {"success": True})
 
 
-HTTPServer(("127.0.0.1", PORT), Handler).serve_forever()
+server = HTTPServer(("127.0.0.1", PORT), Handler)
+if len(sys.argv) > 4:
+    context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    context.load_cert_chain(sys.argv[4])
+    server.socket = context.wrap_socket(server.socket, server_side=True)
+server.serve_forever()

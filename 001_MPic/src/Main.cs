@@ -20,7 +20,7 @@ namespace MPic
 {
     public partial class Main : BasicForm
     {
-        private static readonly Uri AddRecordUrl = new Uri("http://mpic.example/api/record");
+        private static readonly Uri AddRecordUrl = new Uri("https://mpic.example/api/record");
         private static string _imageUrl = string.Empty;
         private static string _mdImageUrl = string.Empty;
         private static string _localImageUrl = string.Empty;
@@ -262,7 +262,7 @@ namespace MPic
 
         private void tsMenuHistory_Click(object sender, EventArgs e)
         {
-            Process.Start(string.Format("http://mpic.example/home/login?zn={0}&ak={1}&sk={2}", INIConfigHelper.QN_BucketName, INIConfigHelper.QN_AccessKey, INIConfigHelper.QN_SecretKey));
+            Process.Start(string.Format("https://mpic.example/home/login?zn={0}&ak={1}&sk={2}", INIConfigHelper.QN_BucketName, INIConfigHelper.QN_AccessKey, INIConfigHelper.QN_SecretKey));
         }
 
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
@@ -304,7 +304,7 @@ namespace MPic
 
         private void tsMenubtnHistory_Click(object sender, EventArgs e)
         {
-            Process.Start(string.Format("http://mpic.example/home/login?zn={0}&ak={1}&sk={2}", INIConfigHelper.QN_BucketName, INIConfigHelper.QN_AccessKey, INIConfigHelper.QN_SecretKey));
+            Process.Start(string.Format("https://mpic.example/home/login?zn={0}&ak={1}&sk={2}", INIConfigHelper.QN_BucketName, INIConfigHelper.QN_AccessKey, INIConfigHelper.QN_SecretKey));
         }
 
         private void tsMenubtnExit_Click(object sender, EventArgs e)
