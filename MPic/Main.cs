@@ -40,7 +40,7 @@ namespace MPic
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Main_Load(object sender, EventArgs e)
         {
             picBox.Hide();
             lblUrl.Hide();
@@ -55,7 +55,7 @@ namespace MPic
             int screenUpload = INIConfigHelper.ScreenUpload;
             int copyUpload = INIConfigHelper.CopyUpload;
             int isMarkDownUrl = INIConfigHelper.IsMarkDownUrl;
-            string logCate = INIConfigHelper.QN_CateLog;
+            string catalog = INIConfigHelper.QN_Catalog;
            
             if(screenUpload == -1)
             {
@@ -74,9 +74,9 @@ namespace MPic
                 isMarkDownUrl = 1;
             }
 
-            if(string.IsNullOrWhiteSpace(logCate))
+            if(string.IsNullOrWhiteSpace(catalog))
             {
-                INIConfigHelper.QN_CateLog = "blog";
+                INIConfigHelper.QN_Catalog = "blog";
             }
 
             tsMenuScreenAutoUpload.Image = screenUpload == 1  ? null : Resources.right;
@@ -163,24 +163,24 @@ namespace MPic
             {
                 AsynUpdateUI auui = delegate (string keyArg)
                 {
-                    string Http = INIConfigHelper.IsHttp ? "http://" : "https://";
-                    string imageKey = string.Format("{0}{1}/{2}", Http, INIConfigHelper.QN_DomainUrl, key);
+                    string protocol = INIConfigHelper.IsHttp ? "http://" : "https://";
+                    string imageUrl = string.Format("{0}{1}/{2}", protocol, INIConfigHelper.QN_DomainUrl, key);
                     if(INIConfigHelper.QN_IsLim == 1)
                     {
-                       string suffixKey = Path.GetExtension(imageKey);
-                        if(suffixKey.Contains(".png") || suffixKey.Equals(".jpeg") || suffixKey.Equals(".jpg"))
+                       string extension = Path.GetExtension(imageUrl);
+                        if(extension.Contains(".png") || extension.Equals(".jpeg") || extension.Equals(".jpg"))
                         {
-                            imageKey = string.Format("{0}?imageslim", imageKey);
+                            imageUrl = string.Format("{0}?imageslim", imageUrl);
                         }
                     }
                     picBox.LoadAsync(localImageUrl);
-                    lblUrl.Text = imageKey;
-                    _imageUrl = imageKey;
+                    lblUrl.Text = imageUrl;
+                    _imageUrl = imageUrl;
                     _mdImageUrl = isMarkDown ? string.Format("![mark]({0})", _imageUrl) : _imageUrl;
                     lblUrl.Show();
                     picBox.Show();
                     lblTipInfo.Hide();
-                    skinUrlToolTip.SetToolTip(lblUrl, imageKey);
+                    skinUrlToolTip.SetToolTip(lblUrl, imageUrl);
                     Clipboard.SetDataObject(_mdImageUrl);
                     ShowMessage(TipEnum.Success, "", _mdImageUrl);
                 };
@@ -384,7 +384,7 @@ namespace MPic
         /// <summary>
         /// 检查七牛信息
         /// </summary>
-        public void CheckQiNiuInfoIsNullOrEmty()
+        public void CheckQiNiuInfoIsNullOrEmpty()
         {
             if (String.IsNullOrEmpty(INIConfigHelper.QN_AccessKey) || String.IsNullOrEmpty(INIConfigHelper.QN_BucketName) || String.IsNullOrEmpty(INIConfigHelper.QN_SecretKey) || String.IsNullOrEmpty(INIConfigHelper.QN_DomainUrl))
             {
@@ -400,7 +400,7 @@ namespace MPic
             INIConfigHelper.ScreenUpload = 1;
             INIConfigHelper.CopyUpload = 1;
             INIConfigHelper.IsMarkDownUrl = 1;
-            INIConfigHelper.QN_CateLog = "blog";
+            INIConfigHelper.QN_Catalog = "blog";
             INIConfigHelper.QN_IsLim = 1;
         }
 
@@ -422,7 +422,7 @@ namespace MPic
             {
                 try
                 { 
-                   CheckQiNiuInfoIsNullOrEmty();
+                   CheckQiNiuInfoIsNullOrEmpty();
                     string filePath = string.Format("{0}\\{1}",Path.GetDirectoryName(ofd.FileName),ofd.SafeFileName);
                    UploadImage(filePath, UploadType.Click);
                 }
@@ -440,7 +440,7 @@ namespace MPic
             }
         }
 
-        private void Form1_DragEnter(object sender, DragEventArgs e)
+        private void Main_DragEnter(object sender, DragEventArgs e)
         {
             picBox.Show();
             lblTipInfo.Hide();
@@ -449,11 +449,11 @@ namespace MPic
             e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Link : DragDropEffects.None;
         }
 
-        private void Form1_DragDrop(object sender, DragEventArgs e)
+        private void Main_DragDrop(object sender, DragEventArgs e)
         {
             try
             {
-                CheckQiNiuInfoIsNullOrEmty();
+                CheckQiNiuInfoIsNullOrEmpty();
                 string filepath = ((Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString();
                 UploadImage(filepath, UploadType.Drop);
             }
@@ -493,15 +493,15 @@ namespace MPic
                     {
                         try
                         {
-                            CheckQiNiuInfoIsNullOrEmty();
-                            string tempFile = string.Format("{0}{1}", Application.StartupPath, "\\MPic");
-                            if (!Directory.Exists(tempFile))
+                            CheckQiNiuInfoIsNullOrEmpty();
+                            string tempFolder = string.Format("{0}{1}", Application.StartupPath, "\\MPic");
+                            if (!Directory.Exists(tempFolder))
                             {
-                                Directory.CreateDirectory(tempFile);
+                                Directory.CreateDirectory(tempFolder);
                             }
                             string tempFileName = string.Concat(DateTime.Now.ToString("MMddHHmmssfff"), ".png");
                             Bitmap bmp = (Bitmap)(iData.GetData(DataFormats.Bitmap));  //从Clipboard中得到Bitmap对象
-                            string filePath = string.Format("{0}\\{1}", tempFile, tempFileName);
+                            string filePath = string.Format("{0}\\{1}", tempFolder, tempFileName);
                             bmp.Save(filePath, System.Drawing.Imaging.ImageFormat.Png);
                             bmp.Dispose();
                             UploadImage(filePath, UploadType.Screen);
@@ -536,7 +536,7 @@ namespace MPic
                                 //确定图片格式
                                 if (ImageExtension.Contains(fileExt))
                                 {
-                                    CheckQiNiuInfoIsNullOrEmty();
+                                    CheckQiNiuInfoIsNullOrEmpty();
                                     UploadImage(filePath, UploadType.Copy);
                                 }
                             }
@@ -565,22 +565,22 @@ namespace MPic
 
         public void ShowMessage(TipEnum type, string title, string message)
         {
-            string countinue = title;
+            string tipTitle = title;
             string result = message;
 
             switch (type)
             {
                 case TipEnum.Success:
-                    countinue = "上传成功!";
+                    tipTitle = "上传成功!";
                     break;
                 case TipEnum.Fail:
-                    countinue = "很遗憾，上传失败了!";
+                    tipTitle = "很遗憾，上传失败了!";
                     break;
                 default:
                     break;
             }
-            TipMessage tcure = new TipMessage(countinue, result);
-            tcure.Show();
+            TipMessage tipMessage = new TipMessage(tipTitle, result);
+            tipMessage.Show();
             return;
         }
     }

@@ -30,7 +30,7 @@ namespace MPic
             INIConfigHelper.QN_AccessKey = accessKey;
             INIConfigHelper.QN_SecretKey = secretKey;
             INIConfigHelper.QN_DomainUrl = domainUrl;
-            INIConfigHelper.QN_CateLog = catalog;
+            INIConfigHelper.QN_Catalog = catalog;
             IniHelper.WriteIniInt("QiNiu", "IsLim", imgThin);
             MessageBox.Show("操作成功!");
         }
@@ -45,7 +45,7 @@ namespace MPic
             txtAccessKey.Text = INIConfigHelper.QN_AccessKey;
             txtSecretKey.Text = INIConfigHelper.QN_SecretKey;
             txtDomainUrl.Text = INIConfigHelper.QN_DomainUrl;
-            txtCatalog.Text = INIConfigHelper.QN_CateLog;
+            txtCatalog.Text = INIConfigHelper.QN_Catalog;
             checkImgLim.Checked = (imgThin == 1) ? true : false;
         }
     }

@@ -123,11 +123,11 @@ namespace MPic.Tests
         {
             using (Main main = new Main())
             {
-                Exception ex = Assert.Throws<InvalidOperationException>(() => main.CheckQiNiuInfoIsNullOrEmty());
+                Exception ex = Assert.Throws<InvalidOperationException>(() => main.CheckQiNiuInfoIsNullOrEmpty());
                 Assert.Equal("请设置七牛云存储账号！", ex.Message);
 
                 SaveAccount();
-                main.CheckQiNiuInfoIsNullOrEmty();
+                main.CheckQiNiuInfoIsNullOrEmpty();
                 string big = Path.Combine(Dir, "big.png");
                 File.WriteAllBytes(big, new byte[5 * 1024 * 1024 + 1024]);
                 ex = Assert.Throws<InvalidOperationException>(() => main.UploadImage(big, UploadType.Click));

@@ -16,12 +16,12 @@ namespace MPic.Tests
         {
             INIConfigHelper.ScreenUpload = 0;
             INIConfigHelper.UploadWay = 2;
-            INIConfigHelper.QN_CateLog = "图床";
+            INIConfigHelper.QN_Catalog = "图床";
             INIConfigHelper.QN_AccessKey = "ak-密钥";
             INIConfigHelper.AliYun_BucketName = "bucket";
             Assert.Equal(0, INIConfigHelper.ScreenUpload);
             Assert.Equal(2, INIConfigHelper.UploadWay);
-            Assert.Equal("图床", INIConfigHelper.QN_CateLog);
+            Assert.Equal("图床", INIConfigHelper.QN_Catalog);
             Assert.Equal("ak-密钥", INIConfigHelper.QN_AccessKey);
             Assert.Equal("bucket", INIConfigHelper.AliYun_BucketName);
 
@@ -38,7 +38,7 @@ namespace MPic.Tests
             Assert.Equal(-1, INIConfigHelper.ScreenUpload);
             Assert.Equal(-1, INIConfigHelper.QN_IsLim);
             Assert.True(INIConfigHelper.IsHttp);
-            Assert.Equal("", INIConfigHelper.QN_CateLog);
+            Assert.Equal("", INIConfigHelper.QN_Catalog);
             Assert.Equal("", INIConfigHelper.QN_AccessKey);
         }
 

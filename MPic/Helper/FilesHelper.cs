@@ -18,16 +18,16 @@ namespace MPic.Helper
             // failure stay deleted.
             if (!Directory.Exists(path))
                 return false;
-            DirectoryInfo fileInfo = new DirectoryInfo(path);//转为文件夹信息
-            FileInfo[] files = fileInfo.GetFiles();//定义文件信息类型数组并赋值为文件夹中的文件信息
+            DirectoryInfo directoryInfo = new DirectoryInfo(path);//转为文件夹信息
+            FileInfo[] files = directoryInfo.GetFiles();//定义文件信息类型数组并赋值为文件夹中的文件信息
             try
             {
                 foreach (FileInfo file in files)//遍历文件信息
                 {
                     File.Delete(file.FullName);//删除文件
                 }
-                if (fileInfo.GetDirectories().Length != 0)
-                    foreach (DirectoryInfo dir in fileInfo.GetDirectories())
+                if (directoryInfo.GetDirectories().Length != 0)
+                    foreach (DirectoryInfo dir in directoryInfo.GetDirectories())
                         if (!dir.ToString().Contains("$") && !dir.ToString().Contains("Boot"))//当前文件夹中含有二级文件子文件夹时递归
                         {
                             DeleteFiles(dir.FullName);

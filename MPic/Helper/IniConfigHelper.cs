@@ -147,7 +147,7 @@ namespace MPic.Helper
             }
         }
 
-		public static string QN_CateLog
+		public static string QN_Catalog
         {
             get
             {
