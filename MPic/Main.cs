@@ -23,8 +23,6 @@ namespace MPic
         private static readonly Uri AddRecordUrl = new Uri("https://mpic.example/api/record");
         private static string _imageUrl = string.Empty;
         private static string _mdImageUrl = string.Empty;
-        private static string _localImageUrl = string.Empty;
-        private static UploadType _uploadType;
 
         private delegate void AsynUpdateUI(string key);
         private delegate void AsynUpdateUIMsg(Exception exception);
@@ -124,11 +122,9 @@ namespace MPic
         {
            lblUrl.Hide();
            lblTipInfo.Hide();
-           Bitmap imgLoading = Properties.Resources.loading;
-           picBox.Image = imgLoading;
+           picBox.Image = Properties.Resources.loading;
            picBox.Show();
            long fileSize = new FileInfo(filePath).Length / 1024;
-           string fileExt = Path.GetExtension(filePath);
            if(fileSize > 5*1024)
             {
                 throw new InvalidOperationException("上传图片大小不能超过5M!");
@@ -138,8 +134,6 @@ namespace MPic
             {
                 throw new InvalidOperationException("网络未连接，请稍后再试!");
             }            
-            _localImageUrl = filePath;
-           _uploadType = uploadType;
            QiNiuUploadFileHelper tools = new QiNiuUploadFileHelper();
            tools.TaskCallBack += key => Accomplish(key, filePath, uploadType);
            tools.TaskException += TaskException;
@@ -157,7 +151,6 @@ namespace MPic
 
         private void Accomplish(string key, string localImageUrl, UploadType uploadType)
         {
-            Task task= null;
             bool isMarkDown = INIConfigHelper.IsMarkDownUrl == 1;
             if (InvokeRequired)
             {
@@ -186,7 +179,7 @@ namespace MPic
                 };
                 Invoke(auui, key);
             }
-            task = new Task(() =>
+            Task task = new Task(() =>
             {
                 InsertUploadRecord(localImageUrl,uploadType,key);
             });
@@ -566,7 +559,6 @@ namespace MPic
         public void ShowMessage(TipEnum type, string title, string message)
         {
             string tipTitle = title;
-            string result = message;
 
             switch (type)
             {
@@ -579,9 +571,8 @@ namespace MPic
                 default:
                     break;
             }
-            TipMessage tipMessage = new TipMessage(tipTitle, result);
+            TipMessage tipMessage = new TipMessage(tipTitle, message);
             tipMessage.Show();
-            return;
         }
     }
 }

@@ -46,7 +46,7 @@ namespace MPic
             txtSecretKey.Text = INIConfigHelper.QN_SecretKey;
             txtDomainUrl.Text = INIConfigHelper.QN_DomainUrl;
             txtCatalog.Text = INIConfigHelper.QN_Catalog;
-            checkImgLim.Checked = (imgThin == 1) ? true : false;
+            checkImgLim.Checked = imgThin == 1;
         }
     }
 }

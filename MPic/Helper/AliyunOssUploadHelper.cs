@@ -52,7 +52,7 @@ namespace MPic.Helper
             OssClient client = new OssClient(endpoint, "YOUR_ACCESS_KEY_ID", "YOUR_ACCESS_KEY_SECRET");
             using (var fs = File.Open(filePath, FileMode.Open))
             {
-                var putObjectResult = client.PutObject("image-blog", key, fs);
+                client.PutObject("image-blog", key, fs);
             }
         }
     }

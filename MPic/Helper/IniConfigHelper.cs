@@ -71,11 +71,11 @@ namespace MPic.Helper
             {
                 // Defaults to true when the key is missing. Any stored number other than 1 reads
                 // as false.
-                return IniHelper.GetIniInt("System", "IsHttp", 1) == 1 ? true : false;
+                return IniHelper.GetIniInt("System", "IsHttp", 1) == 1;
             }
             set
             {
-                IniHelper.WriteIniInt("System", "IsHttp", value == true ? 1 : 0);
+                IniHelper.WriteIniInt("System", "IsHttp", value ? 1 : 0);
             }
         }
 
@@ -166,8 +166,7 @@ namespace MPic.Helper
             get
             {
                 // -1 means the key is absent.
-                int temp = IniHelper.GetIniInt("QiNiu", "IsLim", -1);
-                return temp;
+                return IniHelper.GetIniInt("QiNiu", "IsLim", -1);
         }
             set
             {
