@@ -21,13 +21,8 @@ namespace MPic.Helper
         /// </summary>
         public void UploadImage(object filePath)
         {
-            string catalog = INIConfigHelper.QN_Catalog;
             string mfilePath = (string)filePath;
-            string ext = mfilePath.Substring(mfilePath.LastIndexOf(".") + 1);
-            // Example: catalog "img" and file "a.png" at 14:03:05.123 give
-            // "img/<yyyyMMdd>/140305123.png". A path with no dot makes the whole path the
-            // extension. Two uploads in the same millisecond get the same key.
-            string key = String.Format("{0}/{1:yyyyMMdd/HHmmssfff}.{2}", catalog, DateTime.Now, ext);
+            string key = CreateKey(mfilePath);
             try
             {
                 PutUploadWithoutKey(mfilePath, key);

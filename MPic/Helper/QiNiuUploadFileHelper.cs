@@ -19,10 +19,8 @@ namespace MPic.Helper
         /// </summary>
         public void UploadImageNew(object filePath)
         {
-            string catalog = INIConfigHelper.QN_Catalog;
             string mfilePath = (string)filePath;
-            string ext = mfilePath.Substring(mfilePath.LastIndexOf(".") + 1);
-            string key = String.Format("{0}/{1:yyyyMMdd/HHmmssfff}.{2}", catalog, DateTime.Now, ext);
+            string key = CreateKey(mfilePath);
             try
             {
                 Mac mac = new Mac(INIConfigHelper.QN_AccessKey, INIConfigHelper.QN_SecretKey);
